@@ -1,0 +1,10 @@
+namespace SYSAVEX
+{
+    public abstract class DB
+    {
+        protected DB()
+        {
+        }
+    }
+  
+}
