@@ -7,14 +7,6 @@ namespace SYSAVEX
         PT_COM = 1,
     }
 
-    public enum OperateCodeResponse
-    {
-        SUCCESS = 0,
-        OPERATE_CODE_NOT_EXISTED = 1,
-        DATA_LENGTH_ERROR = 2,
-        VALUE_ERROR = 3,
-    }
-
     /// <summary>
     /// Udp socket interface  definition
     /// </summary>

@@ -73,32 +73,4 @@ namespace SYSAVEX
         /// </summary>
         SCS_SERVICE_COMPLETE =4
     }
-
-    /// <summary>
-    /// 工号服务主SBUS
-    /// </summary>
-    [System.Runtime.InteropServices.Guid("f4dea039-94c7-4472-8ae4-3ab619e769b3")]
-    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    public interface IServiceCall : ICommunication
-    {
-        /// <summary>
-        /// 读取房卡状态 服务-呼叫状态(保洁:放入房卡为“停止,取下房卡打扫房间后为“启动,当服务过程中需要相对应服务时,需按下电梯前面键后不需放卡.)
-        /// </summary>
-        /// <param name="subnetID"></param>
-        /// <param name="deviceID"></param>
-        /// <param name="pt"></param>
-        /// <returns></returns>
-        bool Read_Card_Holder_Service_Call_Status(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN);
-
-        /// <summary>
-        /// 写入房卡状态 
-        /// </summary>
-        /// <param name="subnetID"></param>
-        /// <param name="deviceID"></param>
-        /// <param name="sct"></param>
-        /// <param name="scs"></param>
-        /// <param name="pt"></param>
-        /// <returns></returns>
-        bool Write_Card_Holder_Service_Call_Status(byte subnetID, byte deviceID, ServiceCallType sct, ServiceCallStatus scs, PortType pt = PortType.PT_LAN);
-    }
 }

@@ -109,20 +109,4 @@ namespace SYSAVEX {
         OCR_SERVICE_CALL_CONTROL_CARD_HOLDER_SERVICE_CALL_STATUS = 0x40a, //SCS_CONTROL_CARD_HOLDER_SERVICE_CALL_STATUS
         OCR_SERVICE_CALL_WRITE_CARD_HOLDER_SERVICE_CALL_STATUS = 0x40b, // SCS_WRITE_CARD_HOLDER_SERVICE_CALL_STATUS
     }
-
-    public enum ServiceCallStatus : byte {
-        SCS_OFF = 0x00,
-        SCS_ON = 0x01
-    }
-
-    public enum ServiceCallType : byte {
-        SCT_CLEAN = 0x01,
-        SCT_DND = 0x02,
-        SCT_LAUNDRY = 0x03
-    }
-
-    public enum PortType : byte {
-        PT_LAN = 0x00,
-        PT_WAN = 0x01
-    }
 }
