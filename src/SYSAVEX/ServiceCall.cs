@@ -6,7 +6,7 @@ namespace SYSAVEX
 {
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.Guid("B829FCBC-DC3B-4F48-BF32-B4225A6CC4F1")]
-    [System.Runtime.InteropServices.ProgId("CTouch")]
+    [System.Runtime.InteropServices.ProgId("ServiceCall")]
     public class ServiceCall : Communication, IServiceCall
     {
         /// <summary>
