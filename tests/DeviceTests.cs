@@ -118,7 +118,7 @@ namespace SYSAVEX.Tests
         public void Dimmer_channel_limits()
         {
             peer.Expect(() => d.Modify_Channel_Limit(1, 2, 90), 0xF016, 90);
-            peer.Expect(() => d.Write_Channel_Limit(1, 2, 0x0300, "10,20"), 0xF018, 3, 10, 20);
+            peer.Expect(() => d.Write_Channel_Limit(1, 2, 90, "10,20"), 0xF018, 0, 90, 10, 20);
         }
 
         [Fact]

@@ -561,11 +561,12 @@ namespace SYSAVEX
         public bool Write_Channel_Limit(byte subnetID, byte deviceID, int limit, string scopes, PortType pt = PortType.PT_LAN)
         {
             string[] val = scopes.Split(',');
-            byte[] addtional = new byte[val.Length + 1];
+            byte[] addtional = new byte[val.Length + 2];
             addtional[0] = (byte)(limit / 256);
+            addtional[1] = (byte)(limit % 256);
             for (int index = 0; index < val.Length; index++)
             {
-                addtional[index + 1] = Convert.ToByte(val[index]);
+                addtional[index + 2] = Convert.ToByte(val[index]);
             }
             return this.Send(subnetID, deviceID, 0x00F018, ref addtional, pt);
         }
