@@ -8,9 +8,7 @@ namespace SYSAVEX
     {
         public bool Invoking_DDP_Button(byte subnetID, byte deviceID, byte pageNo, byte buttonNo, ButtonType bt = ButtonType.BT_BUTTON_LEFT, PortType pt = PortType.PT_LAN)
         {
-            byte[] display_buffer = new byte[] { 0x12, 1 };
-            buttonNo = (byte)((((pageNo - 1) * 8) + ((buttonNo - 1) * 2)) + 1 + (byte)bt);
-            display_buffer[1] = buttonNo;
+            byte[] display_buffer = new byte[] { 0x12, (byte)((pageNo - 1) * 8 + (buttonNo - 1) * 2 + 1 + (byte)bt) };
             return this.Send(subnetID, deviceID, 0xe3d8, ref display_buffer, pt);
         }
     }
