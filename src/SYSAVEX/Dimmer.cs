@@ -25,7 +25,7 @@ namespace SYSAVEX
             addtional[2] = (byte)(runningTime / 256);
             addtional[3] = (byte)(runningTime % 256);
 
-            return this.Send(subnetID, deviceID, 49, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0031, ref addtional, pt);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace SYSAVEX
             addtional[0] = areaNo;
             addtional[1] = sceneNo;
 
-            return this.Send(subnetID, deviceID, 2, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0002, ref addtional, pt);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace SYSAVEX
         {
             byte[] addtional = null;
 
-            return this.Send(subnetID, deviceID, 0x00F078, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF078, ref addtional, pt);
         }
 
 
@@ -76,7 +76,7 @@ namespace SYSAVEX
             addtional[0] = areaNo;
             addtional[1] = sequence;
 
-            return this.Send(subnetID, deviceID, 26, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x001A, ref addtional, pt);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace SYSAVEX
             byte[] addtional = new byte[1];
             addtional[0] = zoneNo;
 
-            return this.Send(subnetID, deviceID, 0x00E014, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xE014, ref addtional, pt);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace SYSAVEX
             addtional[2] = (byte)(runningTime / 256);
             addtional[3] = (byte)(runningTime % 256);
 
-            return this.Send(subnetID, deviceID, 0x00DC1C, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xDC1C, ref addtional, pt);
         }
 
 
@@ -127,7 +127,7 @@ namespace SYSAVEX
         public bool Read_Status_Channels(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 51, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0033, ref addtional, pt);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace SYSAVEX
         public bool Read_Setting_Zones(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 4, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0004, ref addtional, pt);
         }
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace SYSAVEX
             {
                 addtional[index + 3] = Convert.ToByte(val[index]);
             }
-            return this.Send(subnetID, deviceID, 6, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0006, ref addtional, pt);
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace SYSAVEX
         {
             byte[] addtional = new byte[1];
             addtional[0] = zoneNo;
-            return this.Send(subnetID, deviceID, 0x00F00A, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF00A, ref addtional, pt);
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace SYSAVEX
             {
                 addtional[index] = index - 1 < remark.Length ? Convert.ToByte(remark[index - 1]) : (byte)32;
             }
-            return this.Send(subnetID, deviceID, 0x00F00C, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF00C, ref addtional, pt);
         }
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace SYSAVEX
         public bool Read_Power_On(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 0x00F051, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF051, ref addtional, pt);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace SYSAVEX
             {
                 addtional[index] = Convert.ToByte(val[index]);
             }
-            return this.Send(subnetID, deviceID, 0x00F053, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF053, ref addtional, pt);
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace SYSAVEX
             addtional[0] = areaNo;
             addtional[1] = sceneNo;
 
-            return this.Send(subnetID, deviceID, 0, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0000, ref addtional, pt);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace SYSAVEX
             for (int index = 0; index < val.Length; index++)
                 addtional[index + 4] = Convert.ToByte(val[index]);
 
-            return this.Send(subnetID, deviceID, 0x000008, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0008, ref addtional, pt);
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace SYSAVEX
         public bool Read_Remark_Zone_Scene(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 0x00F024, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF024, ref addtional, pt);
         }
 
         /// <summary>
@@ -312,7 +312,7 @@ namespace SYSAVEX
             {
                 addtional[index] = index - 2 < remark.Length ? Convert.ToByte(remark[index - 2]) : (byte)32;
             }
-            return this.Send(subnetID, deviceID, 0x00F026, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF026, ref addtional, pt);
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace SYSAVEX
         public bool Read_Scene_Power_On(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 0x00F055, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF055, ref addtional, pt);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace SYSAVEX
             {
                 addtional[index] = Convert.ToByte(val[index]);
             }
-            return this.Send(subnetID, deviceID, 0x00F057, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF057, ref addtional, pt);
         }
 
         /// <summary>
@@ -361,7 +361,7 @@ namespace SYSAVEX
             byte[] addtional = new byte[2];
             addtional[0] = zoneNo;
             addtional[1] = sequence;
-            return this.Send(subnetID, deviceID, 0x00F028, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF028, ref addtional, pt);
         }
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace SYSAVEX
             {
                 addtional[index] = index - 2 < remark.Length ? Convert.ToByte(remark[index - 2]) : (byte)32;
             }
-            return this.Send(subnetID, deviceID, 0x00F030, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF030, ref addtional, pt);
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace SYSAVEX
             byte[] addtional = new byte[2];
             addtional[0] = zoneNo;
             addtional[1] = sequence;
-            return this.Send(subnetID, deviceID, 18, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0012, ref addtional, pt);
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace SYSAVEX
             addtional[2] = model;
             addtional[3] = steps;
             addtional[4] = runningTime;
-            return this.Send(subnetID, deviceID, 24, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0018, ref addtional, pt);
         }
 
         /// <summary>
@@ -442,7 +442,7 @@ namespace SYSAVEX
             addtional[0] = zoneNo;
             addtional[1] = sequence;
             addtional[2] = stepNo;
-            return this.Send(subnetID, deviceID, 20, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0014, ref addtional, pt);
         }
 
         /// <summary>
@@ -464,7 +464,7 @@ namespace SYSAVEX
             addtional[2] = stepNo;
             addtional[3] = (byte)(stopTime / 256);
             addtional[4] = (byte)(stopTime % 256);
-            return this.Send(subnetID, deviceID, 22, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0x0016, ref addtional, pt);
         }
 
         /// <summary>
@@ -479,7 +479,7 @@ namespace SYSAVEX
         {
             byte[] addtional = new byte[1];
             addtional[0] = channelNo;
-            return this.Send(subnetID, deviceID, 0x00F00E, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF00E, ref addtional, pt);
         }
 
         /// <summary>
@@ -499,7 +499,7 @@ namespace SYSAVEX
             {
                 addtional[index] = index - 1 < remark.Length ? Convert.ToByte(remark[index - 1]) : (byte)32;
             }
-            return this.Send(subnetID, deviceID, 0x00F010, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF010, ref addtional, pt);
         }
 
         /// <summary>
@@ -512,7 +512,7 @@ namespace SYSAVEX
         public bool Read_Channel_Type(byte subnetID, byte deviceID, PortType pt = PortType.PT_LAN)
         {
             byte[] addtional = null;
-            return this.Send(subnetID, deviceID, 0x00F012, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF012, ref addtional, pt);
         }
 
         /// <summary>
@@ -531,7 +531,7 @@ namespace SYSAVEX
             {
                 addtional[index] = Convert.ToByte(val[index]);
             }
-            return this.Send(subnetID, deviceID, 0x00F014, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF014, ref addtional, pt);
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace SYSAVEX
         {
             byte[] addtional = new byte[1];
             addtional[0] = limit;
-            return this.Send(subnetID, deviceID, 0x00F016, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF016, ref addtional, pt);
         }
 
         /// <summary>
@@ -568,7 +568,7 @@ namespace SYSAVEX
             {
                 addtional[index + 2] = Convert.ToByte(val[index]);
             }
-            return this.Send(subnetID, deviceID, 0x00F018, ref addtional, pt);
+            return this.Send(subnetID, deviceID, 0xF018, ref addtional, pt);
         }
     }
 }
