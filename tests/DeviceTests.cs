@@ -13,6 +13,9 @@ namespace SYSAVEX.Tests
 
         private static byte[] Remark(params byte[] before) => before.Concat(Encoding.ASCII.GetBytes("Hall".PadRight(20))).ToArray();
 
+        // "客厅" in GB2312, then 16 spaces
+        private static byte[] ChineseRemark(params byte[] before) => before.Concat(new byte[] { 0xBF, 0xCD, 0xCC, 0xFC }).Concat(Encoding.ASCII.GetBytes(new string(' ', 16))).ToArray();
+
         [Fact]
         public void Dimmer_light_and_reversing_control()
         {
@@ -49,6 +52,7 @@ namespace SYSAVEX.Tests
         {
             peer.Expect(() => d.Read_Remark_One_Zone(1, 2, 3), 0xF00A, 3);
             peer.Expect(() => d.Write_Remark_One_Zone(1, 2, 3, "Hall"), 0xF00C, Remark(3));
+            peer.Expect(() => d.Write_Remark_One_Zone(1, 2, 3, "客厅"), 0xF00C, ChineseRemark(3));
         }
 
         [Fact]
@@ -70,6 +74,7 @@ namespace SYSAVEX.Tests
         {
             peer.Expect(() => d.Read_Remark_Zone_Scene(1, 2), 0xF024);
             peer.Expect(() => d.Write_Remark_Zone_Scene(1, 2, 3, 4, "Hall"), 0xF026, Remark(3, 4));
+            peer.Expect(() => d.Write_Remark_Zone_Scene(1, 2, 3, 4, "客厅"), 0xF026, ChineseRemark(3, 4));
         }
 
         [Fact]
@@ -84,6 +89,7 @@ namespace SYSAVEX.Tests
         {
             peer.Expect(() => d.Read_Sequence_Remark(1, 2, 3, 4), 0xF028, 3, 4);
             peer.Expect(() => d.Read_Sequence_Remark(1, 2, 3, 4, "Hall"), 0xF030, Remark(3, 4));
+            peer.Expect(() => d.Read_Sequence_Remark(1, 2, 3, 4, "客厅"), 0xF030, ChineseRemark(3, 4));
         }
 
         [Fact]
@@ -105,6 +111,7 @@ namespace SYSAVEX.Tests
         {
             peer.Expect(() => d.Read_Channel_Remark(1, 2, 3), 0xF00E, 3);
             peer.Expect(() => d.Write_Channel_Remark(1, 2, 3, "Hall"), 0xF010, Remark(3));
+            peer.Expect(() => d.Write_Channel_Remark(1, 2, 3, "客厅"), 0xF010, ChineseRemark(3));
         }
 
         [Fact]

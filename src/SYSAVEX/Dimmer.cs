@@ -197,9 +197,10 @@ namespace SYSAVEX
         {
             byte[] addtional = new byte[21];
             addtional[0] = zoneNo;
+            byte[] text = RemarkEncoding.GetBytes(remark);
             for (int index = 1; index < addtional.Length; index++)
             {
-                addtional[index] = index - 1 < remark.Length ? Convert.ToByte(remark[index - 1]) : (byte)32;
+                addtional[index] = index - 1 < text.Length ? text[index - 1] : (byte)32;
             }
             return this.Send(subnetID, deviceID, 0xF00C, ref addtional, pt);
         }
@@ -308,9 +309,10 @@ namespace SYSAVEX
             byte[] addtional = new byte[22];
             addtional[0] = zoneNo;
             addtional[1] = sceneNo;
+            byte[] text = RemarkEncoding.GetBytes(remark);
             for (int index = 2; index < addtional.Length; index++)
             {
-                addtional[index] = index - 2 < remark.Length ? Convert.ToByte(remark[index - 2]) : (byte)32;
+                addtional[index] = index - 2 < text.Length ? text[index - 2] : (byte)32;
             }
             return this.Send(subnetID, deviceID, 0xF026, ref addtional, pt);
         }
@@ -379,9 +381,10 @@ namespace SYSAVEX
             byte[] addtional = new byte[22];
             addtional[0] = zoneNo;
             addtional[1] = sequenceNo;
+            byte[] text = RemarkEncoding.GetBytes(remark);
             for (int index = 2; index < addtional.Length; index++)
             {
-                addtional[index] = index - 2 < remark.Length ? Convert.ToByte(remark[index - 2]) : (byte)32;
+                addtional[index] = index - 2 < text.Length ? text[index - 2] : (byte)32;
             }
             return this.Send(subnetID, deviceID, 0xF030, ref addtional, pt);
         }
@@ -495,9 +498,10 @@ namespace SYSAVEX
         {
             byte[] addtional = new byte[21];
             addtional[0] = channelNo;
+            byte[] text = RemarkEncoding.GetBytes(remark);
             for (int index = 1; index < addtional.Length; index++)
             {
-                addtional[index] = index - 1 < remark.Length ? Convert.ToByte(remark[index - 1]) : (byte)32;
+                addtional[index] = index - 1 < text.Length ? text[index - 1] : (byte)32;
             }
             return this.Send(subnetID, deviceID, 0xF010, ref addtional, pt);
         }
