@@ -103,7 +103,7 @@ namespace SYSAVEX.Tests
             peer.Expect(() => d.Mac_Address_Read(1, 2), 0xF003);
             peer.Expect(() => d.Mac_Address_Modify(1, 2, mac), 0xF001, macBytes);
             peer.Expect(() => d.Write_Device_Remark(1, 2, "Hall"), 0x0010, Encoding.ASCII.GetBytes("Hall".PadRight(20)));
-            peer.Expect(() => d.Write_Device_Remark(1, 2, "客厅"), 0x0010, new byte[] { 0xBF, 0xCD, 0xCC, 0xFC }.Concat(Encoding.ASCII.GetBytes(new string(' ', 16))).ToArray());
+            peer.Expect(() => d.Write_Device_Remark(1, 2, "客厅"), 0x0010, DeviceTests.ChineseRemark());
             peer.Expect(() => d.Read_Firmware_Version(1, 2), 0xEEFD);
             peer.Expect(() => d.Modify_ID_By_Mac(1, 2, mac, 7, 8), 0xF005, macBytes.Concat(new byte[] { 7, 8 }).ToArray());
             peer.Expect(() => d.Deivce_On_Line(1, 2), 0xF065);

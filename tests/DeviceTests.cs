@@ -14,7 +14,7 @@ namespace SYSAVEX.Tests
         private static byte[] Remark(params byte[] before) => before.Concat(Encoding.ASCII.GetBytes("Hall".PadRight(20))).ToArray();
 
         // "客厅" in GB2312, then 16 spaces
-        private static byte[] ChineseRemark(params byte[] before) => before.Concat(new byte[] { 0xBF, 0xCD, 0xCC, 0xFC }).Concat(Encoding.ASCII.GetBytes(new string(' ', 16))).ToArray();
+        internal static byte[] ChineseRemark(params byte[] before) => before.Concat(new byte[] { 0xBF, 0xCD, 0xCC, 0xFC }).Concat(Encoding.ASCII.GetBytes(new string(' ', 16))).ToArray();
 
         [Fact]
         public void Dimmer_light_and_reversing_control()
